@@ -1,0 +1,355 @@
+using System;
+using System.Reflection;
+using System.Collections;
+using System.Collections.Generic;
+using System.Collections.Concurrent;
+using System.Text;
+using System.IO;
+using System.Web;
+
+using Microsoft.AspNetCore.Builder;
+using Microsoft.AspNetCore.Hosting;
+using Microsoft.AspNetCore.Http;
+using Microsoft.Extensions.Hosting;
+using Microsoft.Extensions.DependencyInjection;
+using Microsoft.Extensions.Configuration;
+using Microsoft.AspNetCore.Mvc;
+
+namespace Utilities.Courses
+{
+    [ApiController]
+    [Route("[controller]")]
+
+    public class CoreController: ControllerBase 
+    {
+        private readonly string PluginFolder;
+        private readonly string AccessLogFile;
+
+        private static readonly object logLocker = new object();
+
+        protected readonly uint SessionCode;
+        protected readonly IConfiguration configuration;
+
+        public CoreController(IConfiguration configuration)
+        {
+            this.configuration = configuration;
+
+            PluginFolder = configuration.GetSection("Server").GetSection("PluginFolder").Value;
+            var logFile = configuration.GetSection("Server").GetSection("LogFile").Value;
+            AccessLogFile = Path.Combine(PluginFolder, logFile);
+
+            var sessionCode = configuration.GetSection("Server").GetSection("AcademicSessionCode").Value;
+            SessionCode = 0;
+            uint tmp;
+            if (!string.IsNullOrWhiteSpace(sessionCode) && uint.TryParse(sessionCode, out tmp))
+            {
+                SessionCode = tmp;
+            }
+        }
+
+        [HttpGet("Version")]
+        public string Version()
+        {
+            string path = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Version.txt");
+            string version = System.IO.File.ReadAllText(path);
+            return version;
+        }
+
+        [HttpGet("Environment")]
+        public ActionResult<string> Environment()
+        {
+            const String contType = "text/html";
+            String response = GetEnvironment();
+            return Content(response, contType);
+        }
+
+        [HttpGet("PluginFolder")]
+        public string GetPluginFolder()
+        {
+            return PluginFolder;
+        }
+
+        [HttpGet("Coursework")]
+        public ActionResult<string> GetCoursework(string cid)
+        {
+            const String contType = "text/html";
+            string config = string.Empty;
+
+            Coursework? cw = CreateCourseworkInstance(cid);
+            if (cw is not null)
+            {
+                bool admin = false;
+                uint uid = GetUID();
+                config = cw.Specification(admin, uid);
+
+                LogAccess("Coursework", cid);
+            }
+
+            return Content(config, contType);
+        }
+
+        [HttpGet("CourseworkAA")]
+        public ActionResult<string> GetCourseworkAsAdmin(string cid, uint id)
+        {
+            const String contType = "text/html";
+            String config = "";
+            Coursework? cw = CreateCourseworkInstance(cid);
+            if (cw is not null)
+            {
+                bool admin = false;
+                uint uid = GetUID();
+                uint caid = uid;
+
+                if (cw.IsAdmin(uid))
+                {
+                    admin = true;  
+                    caid = id;
+                }
+                config = cw.Specification(admin, caid);
+            }
+            return Content(config, contType);
+        }
+
+        [HttpGet("AnswerSheet")]
+        public ActionResult<string> GetAnswerSheet(string cid)
+        {
+            const String contType = "text/plain";
+            String answers = "";
+            uint uid = GetUID();
+
+            Coursework? cw = CreateCourseworkInstance(cid);
+            if (cw is not null)
+            {
+                bool admin = false;
+                answers = cw.Answers(admin, uid);
+                LogAccess("AnswerSheet", cid);
+            }
+
+            string headerInfo = $"attachment; filename={cid}-{uid}.txt";
+            Response.Headers.Append("Content-Disposition", headerInfo);
+
+            return Content(answers, contType);
+        }
+
+        [HttpGet("AnswerSheetAA")]
+        public ActionResult<string> GetAnswerSheetAA(string cid, uint id)
+        {
+            const String contType = "text/plain";
+            String answers = "";
+            uint uid = GetUID();
+            Coursework? cw = CreateCourseworkInstance(cid);
+            if (cw is not null)
+            {
+                bool admin = false;
+                uint caid = uid;
+                if (cw.IsAdmin(uid))
+                {
+                    admin = true;
+                    caid = id;
+                }
+                answers = cw.Answers(admin, caid);
+            }
+
+            string headerInfo = $"attachment; filename={cid}-{uid}.txt";
+            Response.Headers.Append("Content-Disposition", headerInfo);
+
+            return Content(answers, contType);
+        }
+
+        [HttpGet("Media")]
+        public ActionResult GetMedia(string cid)
+        {
+            string contType;
+            Stream stream;
+            string headerInfo;
+
+            Coursework? cw = CreateCourseworkInstance(cid);
+            if (cw is not null)
+            {
+                uint uid = GetUID();
+                string ext = string.Empty;
+                stream = cw.Media(uid, out contType, ref ext);
+                
+                headerInfo = $"attachment; filename={cid}-{uid}.{ext}";
+            }
+            else
+            {
+                string pathToCwDir = Path.Combine(PluginFolder, cid, cid);
+                var cfg = NontextCoursework.GetConfig(pathToCwDir);
+                string ext = cfg["FileExt"];
+
+                var mimeTypes = NontextCoursework.GetMimeTypes(pathToCwDir);
+                contType = mimeTypes[ext];
+
+                // returned file may not be present!
+                string mediaPath = Path.ChangeExtension(pathToCwDir, ext);
+                if (System.IO.File.Exists(mediaPath))
+                {
+                    stream = new FileStream(mediaPath, FileMode.Open, FileAccess.Read);
+                }
+                else
+                {
+                    stream = new MemoryStream();
+                }
+
+                headerInfo = "attachment; filename=" + cid + "." + ext;
+            }
+
+            Response.Headers.Append("Content-Disposition", headerInfo);
+            LogAccess("Media", cid);
+            return new FileStreamResult(stream, contType);
+        }
+
+        [HttpGet("MediaAA")]
+        public ActionResult GetMediaAA(string cid, uint id)
+        {
+            string contType = "text/html";
+            Stream? stream = null;
+            string? fileExt = null;
+
+            Coursework? cw = CreateCourseworkInstance(cid);
+            if (cw is not null)
+            {
+                uint uid = GetUID();
+                uint caid = uid;
+                if (cw.IsAdmin(uid))
+                {
+                    caid = id;
+                }
+                stream = cw.Media(caid, out contType, ref fileExt);
+
+                string headerInfo = $"attachment; filename={cid}-{caid}.{fileExt}";
+                Response.Headers.Append("Content-Disposition", headerInfo);
+            }
+
+            return new FileStreamResult(stream!, contType);
+        }
+
+        /// cid is the coursework code, which is the name of the plugin file
+        private Coursework? CreateCourseworkInstance(string cid)
+        {
+            Coursework? cw = null;
+            if (!string.IsNullOrEmpty(cid))
+            {
+                string assemblyName = Path.ChangeExtension(Path.Combine(PluginFolder, cid, cid), "dll");
+                cw = Coursework.CreateCourseworkInstance(assemblyName, 0);
+            }
+            return cw;
+        }
+
+        private string GetEnvironment()
+        {
+            StringBuilder sb = new StringBuilder();
+            sb.AppendLine("<html><head><title>Environment</title></head><body><h1>Environment</h1><pre>");
+            IDictionary environmentVariables = System.Environment.GetEnvironmentVariables();
+            sb.AppendLine(string.Format("environmentVariables.Count = {0}", environmentVariables.Count));
+            foreach (DictionaryEntry de in environmentVariables)
+            {
+                string key = de.Key.ToString();
+                sb.AppendFormat("{0}={1}", key, de.Value);
+                sb.AppendLine();
+            }
+
+            sb.AppendLine("</pre>");
+            sb.AppendLine("<pre>");
+            foreach (var de in this.Request.Headers)
+            {
+                sb.Append($"Header {de.Key}, value {de.Value}");
+                sb.AppendLine();
+            }
+
+            sb.AppendLine("</pre>");
+            sb.AppendLine("<pre>");
+            string path = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            sb.AppendFormat("{0} = {1}", "appPath", path);
+            sb.AppendLine();
+
+            sb.AppendLine("</pre>");
+            sb.AppendLine("<pre>");
+            sb.AppendLine();
+            sb.AppendLine("</pre>");
+            sb.AppendLine("</body></html>");
+            return sb.ToString();
+        }
+
+        private uint GetUID()
+        {
+            string header = Request.Headers.ContainsKey("UOAid") ? Request.Headers["UOAid"] : "";
+            uint uid = 0;
+            if (string.IsNullOrEmpty(header))
+            {
+                header = System.Environment.GetEnvironmentVariable("UOAid");
+            }
+            if (!string.IsNullOrEmpty(header))
+            {
+                uid = uint.Parse(header);
+            }
+            return uid;
+        }
+
+        private string GetEduRoamId()
+        {
+            string header = Request.Headers.ContainsKey("remoteuser") ? Request.Headers["remoteuser"] : "";
+            if (string.IsNullOrEmpty(header))
+            {
+                header = System.Environment.GetEnvironmentVariable("remoteuser");
+            }
+            return header;
+        }
+
+        protected string? GetUPI()
+        {
+            string? upi = null;
+            string? id = GetEduRoamId();
+            if (!string.IsNullOrWhiteSpace(id))
+            {
+                var split = id.Split('@');
+                if (split.Length > 0)
+                {
+                    upi = split[0];
+                }
+            }
+            return upi;
+        }
+
+        private void LogAccess(string prefix, string cid)
+        {
+            string ip = Request.HttpContext.Connection.RemoteIpAddress.ToString();
+            string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            uint uid = GetUID();
+            string record = $"{now},{prefix},{cid},{uid},{ip}{"\r\n"}";
+
+            lock (logLocker)
+            {
+                System.IO.File.AppendAllText(AccessLogFile, record);
+            }
+        }
+    }
+
+    public class CwSvcHost
+    {
+        public static void Main(string[] args)
+        {
+            WebApplicationBuilder wAB = WebApplication.CreateBuilder(new WebApplicationOptions
+            {
+                Args = args,
+                ContentRootPath = AppDomain.CurrentDomain.BaseDirectory
+            });
+
+            // Add services to the container.
+            wAB.Services.AddControllers();
+            // Learn more about configuring Swagger/OpenAPI at https://aka.ms/aspnetcore/swashbuckle
+            wAB.Services.AddEndpointsApiExplorer();
+            wAB.Services.AddSwaggerGen();
+
+            var app = wAB.Build();
+
+            // Configure the HTTP request pipeline.
+            app.UseSwagger();
+            app.UseSwaggerUI();
+
+            app.MapControllers();
+            app.Run();
+        }
+    }
+}

@@ -1,0 +1,47 @@
+using System.Text;
+
+namespace Utilities.Courses
+{
+    public class NumericalQuestion : QuestionBase
+    {
+        public NumericalQuestion(Random random, bool isProof) : base(random, isProof)
+        {
+        }
+
+        public override string GetQuestion(Action<string, ushort>? a = null)
+        {
+            var sb = new StringBuilder();
+            sb.AppendLine("<div class='qstem'>");
+            AddMark(sb);
+            sb.AppendLine($"{Stem}\n");
+            sb.AppendLine("</div>");
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// Lower bound
+        /// </summary>
+        public string AnsGTE { get; set; }
+
+        /// <summary>
+        /// Upper bound
+        /// </summary>
+        public string AnsLTE { get; set; }
+
+        public override string ExpectedAnswer()
+        {
+            double.TryParse(AnsGTE, out double x);
+            double.TryParse(AnsLTE, out double y);
+            var z = (x + y) / 2;
+            return z.ToString();
+        }
+
+        public override bool IsCorrectAnswer(string submittedAns)
+        {
+            double.TryParse(submittedAns, out double y);
+            double.TryParse(AnsGTE, out double x1);
+            double.TryParse(AnsLTE, out double x2);
+            return y >= x2 && y <= x1;
+        }
+    }
+}

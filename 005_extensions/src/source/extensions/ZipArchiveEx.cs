@@ -1,0 +1,48 @@
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+
+namespace Utilities.Extensions;
+
+/// <summary>
+/// Extends <see cref="ZipArchive"/> for convenient use.
+/// </summary>
+public static class ZipArchiveEx
+{
+    /// <summary>
+    /// Extends <see cref="ZipArchive"/> for convenient use.
+    /// </summary>
+    /// <param name="archive"></param>
+    /// <param name="sourceName"></param>
+    /// <param name="entryName"></param>
+    public static void CreateEntryFromAny(this ZipArchive archive, string sourceName, string entryName = "")
+    {
+        string fileName = Path.GetFileName(sourceName);
+        if (File.GetAttributes(sourceName).HasFlag(FileAttributes.Directory))
+        {
+            CreateEntryFromDirectory(archive, sourceName, Path.Combine(entryName, fileName));
+        }
+        else
+        {
+            _ = archive.CreateEntryFromFile(sourceName, Path.Combine(entryName, fileName), CompressionLevel.Fastest);
+        }
+    }
+
+    /// <summary>
+    /// Extends <see cref="ZipArchive"/> for convenient use, for directories.
+    /// </summary>
+    /// <param name="archive"></param>
+    /// <param name="sourceDirName"></param>
+    /// <param name="entryName"></param>
+    public static void CreateEntryFromDirectory(this ZipArchive archive, string sourceDirName, string entryName = "")
+    {
+        string[] directories = Directory.GetFiles(sourceDirName).
+            Concat(Directory.GetDirectories(sourceDirName)).ToArray();
+
+        _ = archive.CreateEntry(Path.Combine(entryName, Path.GetFileName(sourceDirName)));
+        foreach (string source in directories)
+        {
+            CreateEntryFromAny(archive, source, entryName);
+        }
+    }
+}
