@@ -70,7 +70,7 @@ namespace Utilities.Courses
         /// <returns>String containing compiler erors.</returns>
         public static string CompileSource(string sourceCode, string targetAssembly, string[] libs, string[] refs)
         {
-            CSharpCompilation compilation = Compile2File(sourceCode, targetAssembly, libs, refs);
+            CSharpCompilation compilation = Compile2File(sourceCode, Path.GetFileNameWithoutExtension(targetAssembly), libs, refs);
             return GetErrors(compilation.Emit(targetAssembly));
         }
 
@@ -153,7 +153,7 @@ namespace Utilities.Courses
                 MetadataReference.CreateFromFile(typeof(object).Assembly.Location),
                 MetadataReference.CreateFromFile(typeof(System.Console).Assembly.Location),
                 MetadataReference.CreateFromFile(Assembly.GetExecutingAssembly().Location),
-                MetadataReference.CreateFromFile(typeof(RandomText).Assembly.Location)
+                MetadataReference.CreateFromFile(typeof(FrequentWords).Assembly.Location)
             };
             
             for (int i=0; i<libs.Length; i++) 

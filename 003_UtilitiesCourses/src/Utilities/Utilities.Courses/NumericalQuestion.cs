@@ -41,7 +41,7 @@ namespace Utilities.Courses
             double.TryParse(submittedAns, out double y);
             double.TryParse(AnsGTE, out double x1);
             double.TryParse(AnsLTE, out double x2);
-            return y >= x2 && y <= x1;
+            return y >= x1 && y <= x2;
         }
     }
 }

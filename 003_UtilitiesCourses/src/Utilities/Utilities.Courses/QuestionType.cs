@@ -237,3 +237,16 @@ public class QuestionType
         }
     }
 }
+
+/// <remarks/>
+[System.CodeDom.Compiler.GeneratedCodeAttribute("xsd", "0.0.0.0")]
+[System.SerializableAttribute()]
+public enum TypeType
+{
+
+    /// <remarks/>
+    Truth,
+
+    /// <remarks/>
+    Xyz,
+}

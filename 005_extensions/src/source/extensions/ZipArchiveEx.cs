@@ -20,7 +20,7 @@ public static class ZipArchiveEx
         string fileName = Path.GetFileName(sourceName);
         if (File.GetAttributes(sourceName).HasFlag(FileAttributes.Directory))
         {
-            CreateEntryFromDirectory(archive, sourceName, Path.Combine(entryName, fileName));
+            CreateEntryFromDirectory(archive, sourceName, entryName);
         }
         else
         {
@@ -39,10 +39,11 @@ public static class ZipArchiveEx
         string[] directories = Directory.GetFiles(sourceDirName).
             Concat(Directory.GetDirectories(sourceDirName)).ToArray();
 
-        _ = archive.CreateEntry(Path.Combine(entryName, Path.GetFileName(sourceDirName)));
+        string dirEntryName = Path.Combine(entryName, Path.GetFileName(sourceDirName));
+        _ = archive.CreateEntry(dirEntryName + "/");
         foreach (string source in directories)
         {
-            CreateEntryFromAny(archive, source, entryName);
+            CreateEntryFromAny(archive, source, dirEntryName);
         }
     }
 }
