@@ -60,4 +60,16 @@ public class CompileAndLoadTests
         Assert.Contains("cannot be compiled", output.ToString());
         Assert.Contains("CS1525", output.ToString());
     }
+
+    [Fact]
+    public void AssemblyFileFromSourceWritesALoadableDll()
+    {
+        string dll = CompilerAssistant.AssemblyFileFromSource(WriteSource(TruthSource), [], []);
+
+        Assert.True(File.Exists(dll));
+        var type = System.Reflection.Assembly.LoadFrom(dll).GetType("NameQuestion");
+        Assert.True(typeof(IQHelper).IsAssignableFrom(type));
+        Assert.Equal("", CompilerAssistant.AssemblyFileFromSource(WriteSource("class Broken {"), [], []));
+        Assert.Matches(@"^\d+(\.\d+)?$", CompilerAssistant.LanguageVersion());
+    }
 }
