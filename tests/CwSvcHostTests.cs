@@ -8,6 +8,7 @@ namespace Tests;
 
 /// <summary>
 /// The CwSvcHost service, started as its user starts it, on a loopback port with a plug-in folder of its own.
+/// Beside that folder lie a copy of the plug-in and of the notes files, which the service must not serve.
 /// </summary>
 public sealed class ServiceFixture : IDisposable
 {
@@ -38,7 +39,7 @@ public sealed class ServiceFixture : IDisposable
 
     private readonly Process service;
 
-    public string PluginFolder { get; } = Directory.CreateTempSubdirectory().FullName;
+    public string PluginFolder { get; } = Directory.CreateTempSubdirectory().CreateSubdirectory("plugins").FullName;
 
     public HttpClient Client { get; }
 
@@ -47,13 +48,16 @@ public sealed class ServiceFixture : IDisposable
         string dll = CompilerAssistant.AssemblyFileFromSource(CompileAndLoadTests.WriteSource(PluginSource), [], []);
         Directory.CreateDirectory(Path.Combine(PluginFolder, "cw"));
         File.Copy(dll, Path.Combine(PluginFolder, "cw", "cw.dll"));
-        foreach (var cid in new[] { "notes", "gone" })
+        string outside = Path.GetDirectoryName(PluginFolder)!;
+        File.Copy(dll, Path.Combine(outside, "cw.dll"));
+        foreach (var (dir, cid) in new[] { (Path.Combine(PluginFolder, "notes"), "notes"), (Path.Combine(PluginFolder, "gone"), "gone"), (outside, "notes") })
         {
-            Directory.CreateDirectory(Path.Combine(PluginFolder, cid));
-            File.WriteAllText(Path.Combine(PluginFolder, cid, cid + ".json"), """{"FileExt": "pdf"}""");
-            File.WriteAllText(Path.Combine(PluginFolder, cid, "mimetypes.json"), """{"pdf": "application/pdf", "txt": "text/plain"}""");
+            Directory.CreateDirectory(dir);
+            File.WriteAllText(Path.Combine(dir, cid + ".json"), """{"FileExt": "pdf"}""");
+            File.WriteAllText(Path.Combine(dir, "mimetypes.json"), """{"pdf": "application/pdf", "txt": "text/plain"}""");
         }
         File.WriteAllText(Path.Combine(PluginFolder, "notes", "notes.pdf"), "%PDF notes");
+        File.WriteAllText(Path.Combine(outside, "notes.pdf"), "%PDF outside");
 
         var listener = new TcpListener(IPAddress.Loopback, 0);
         listener.Start();
@@ -61,6 +65,7 @@ public sealed class ServiceFixture : IDisposable
         listener.Stop();
 
         var start = new ProcessStartInfo("dotnet") { RedirectStandardOutput = true };
+        start.Environment["ASPNETCORE_ENVIRONMENT"] = "Production";
         foreach (var arg in new[] { Path.Combine(AppContext.BaseDirectory, "CwSvcHost.dll"), "--urls", $"http://127.0.0.1:{port}", $"--Server:PluginFolder={PluginFolder}" })
         {
             start.ArgumentList.Add(arg);
@@ -165,5 +170,31 @@ public class CwSvcHostTests : IClassFixture<ServiceFixture>
         var response = Get("Media?cid=gone", 42);
         Assert.Equal(HttpStatusCode.OK, response.StatusCode);
         Assert.Equal("", Body(response));
+    }
+
+    [Fact]
+    public void MediaAAGivesAnAdminTheStudentsMediaAndNothingForAMissingCoursework()
+    {
+        Assert.Equal("uid,42", Body(Get("MediaAA?cid=cw&id=42", 1)));
+        var response = Get("MediaAA?cid=none&id=42", 1);
+        Assert.Equal(HttpStatusCode.OK, response.StatusCode);
+        Assert.Equal("", Body(response));
+    }
+
+    [Fact]
+    public void ACidOutOfThePluginFolderIsNotServed()
+    {
+        Assert.Equal("", Body(Get("Coursework?cid=../cw", 42)));
+        Assert.Equal(HttpStatusCode.NotFound, Get("Media?cid=../notes", 42).StatusCode);
+    }
+
+    [Fact]
+    public void EnvironmentShowsNoServerVariablesAndEncodesTheHeaders()
+    {
+        var request = new HttpRequestMessage(HttpMethod.Get, "Environment");
+        request.Headers.Add("X-Note", "<b>hi</b>");
+        string body = Body(service.Client.Send(request));
+        Assert.Contains("environmentVariables.Count = 0", body);
+        Assert.Contains("Header X-Note, value &lt;b&gt;hi&lt;/b&gt;", body);
     }
 }

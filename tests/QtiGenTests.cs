@@ -50,8 +50,21 @@ public class QtiGenTests
         }
         """;
 
+    private const string InfoSource = """
+        using System;
+        using Utilities.Courses;
+
+        public class Welcome : IQHelper
+        {
+            public static InstructionalItem Make(Random random, bool isProof)
+            {
+                return new InstructionalItem(random, isProof) { Instruction = "Read each question with care." };
+            }
+        }
+        """;
+
     /// <summary>
-    /// Runs QtiGen in a new folder on an HTML page and the sources truth, num, text, xyz and broken, two variants each.
+    /// Runs QtiGen in a new folder on an HTML page and the sources truth, num, text, xyz, broken and info (no question), two variants each.
     /// </summary>
     private static ZipArchive RunQtiGen(params string[] options)
     {
@@ -62,8 +75,9 @@ public class QtiGenTests
         File.WriteAllText(Path.Combine(dir, "text.cs"), ShortTextSource);
         File.WriteAllText(Path.Combine(dir, "xyz.cs"), XyzSource);
         File.WriteAllText(Path.Combine(dir, "broken.cs"), "public class Broken {");
+        File.WriteAllText(Path.Combine(dir, "info.cs"), InfoSource);
 
-        string[] files = ["intro.html", "truth.cs", "num.cs", "text.cs", "xyz.cs", "broken.cs"];
+        string[] files = ["intro.html", "truth.cs", "num.cs", "text.cs", "xyz.cs", "broken.cs", "info.cs"];
         Assert.Equal(0, Run(dir, [.. options, "quiz", "Quiz", "2", .. files]));
         return ZipFile.OpenRead(Path.Combine(dir, "quiz.zip"));
     }
@@ -135,7 +149,7 @@ public class QtiGenTests
     {
         using var zip = RunQtiGen("--qti12");
 
-        string[] folders = ["quiz-html", .. Enumerable.Range(0, 5).Select(i => $"quiz-q{i:0000}")];
+        string[] folders = ["quiz-html", .. Enumerable.Range(0, 6).Select(i => $"quiz-q{i:0000}")];
         Assert.Equal(["imsmanifest.xml", .. folders.SelectMany(f => new[] { $"{f}/assessment_meta.xml", $"{f}/{f}.xml" })], zip.Entries.Select(e => e.FullName));
         Assert.Equal("<p>Welcome</p>", Entry(zip, "quiz-html/quiz-html.xml").Descendants("mattext").Single().Value);
 

@@ -174,7 +174,11 @@ namespace Utilities.Courses
             }
             else
             {
-                string pathToCwDir = Path.Combine(PluginFolder, cid, cid);
+                string? pathToCwDir = PathInPluginFolder(cid);
+                if (pathToCwDir is null)
+                {
+                    return NotFound();
+                }
                 var cfg = NontextCoursework.GetConfig(pathToCwDir);
                 string ext = cfg["FileExt"];
 
@@ -222,31 +226,42 @@ namespace Utilities.Courses
                 Response.Headers.Append("Content-Disposition", headerInfo);
             }
 
-            return new FileStreamResult(stream!, contType);
+            return new FileStreamResult(stream ?? new MemoryStream(), contType);
         }
 
         /// cid is the coursework code, which is the name of the plugin file
         private Coursework? CreateCourseworkInstance(string cid)
         {
             Coursework? cw = null;
-            if (!string.IsNullOrEmpty(cid))
+            string? pathToCwDir = string.IsNullOrEmpty(cid) ? null : PathInPluginFolder(cid);
+            if (pathToCwDir is not null)
             {
-                string assemblyName = Path.ChangeExtension(Path.Combine(PluginFolder, cid, cid), "dll");
+                string assemblyName = Path.ChangeExtension(pathToCwDir, "dll");
                 cw = Coursework.CreateCourseworkInstance(assemblyName, 0);
             }
             return cw;
+        }
+
+        /// The path PluginFolder/cid/cid, or null if cid leads out of the plugin folder
+        private string? PathInPluginFolder(string cid)
+        {
+            string folder = Path.TrimEndingDirectorySeparator(Path.GetFullPath(PluginFolder)) + Path.DirectorySeparatorChar;
+            string path = Path.GetFullPath(Path.Combine(PluginFolder, cid, cid));
+            return path.StartsWith(folder, StringComparison.Ordinal) ? path : null;
         }
 
         private string GetEnvironment()
         {
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("<html><head><title>Environment</title></head><body><h1>Environment</h1><pre>");
-            IDictionary environmentVariables = System.Environment.GetEnvironmentVariables();
+            // the server's variables may hold secrets: they are shown in development only
+            IDictionary environmentVariables = HttpContext.RequestServices.GetRequiredService<IWebHostEnvironment>().IsDevelopment()
+                ? System.Environment.GetEnvironmentVariables() : new Hashtable();
             sb.AppendLine(string.Format("environmentVariables.Count = {0}", environmentVariables.Count));
             foreach (DictionaryEntry de in environmentVariables)
             {
                 string key = de.Key.ToString();
-                sb.AppendFormat("{0}={1}", key, de.Value);
+                sb.AppendFormat("{0}={1}", HttpUtility.HtmlEncode(key), HttpUtility.HtmlEncode(de.Value));
                 sb.AppendLine();
             }
 
@@ -254,7 +269,7 @@ namespace Utilities.Courses
             sb.AppendLine("<pre>");
             foreach (var de in this.Request.Headers)
             {
-                sb.Append($"Header {de.Key}, value {de.Value}");
+                sb.Append($"Header {HttpUtility.HtmlEncode(de.Key)}, value {HttpUtility.HtmlEncode(de.Value)}");
                 sb.AppendLine();
             }
 

@@ -212,7 +212,10 @@ namespace Utilities.Courses.Qti21
                 for (int i = 0; i < qVariants; i++)
                 {
                     var itemId = DoQuestionVariant(asm, questionFilename, qId, i);
-                    itemIds.Add(itemId);
+                    if (itemId is not null)
+                    {
+                        itemIds.Add(itemId);
+                    }
                     count++;
                 }
             }

@@ -24,7 +24,7 @@ public static class ZipArchiveEx
         }
         else
         {
-            _ = archive.CreateEntryFromFile(sourceName, Path.Combine(entryName, fileName), CompressionLevel.Fastest);
+            _ = archive.CreateEntryFromFile(sourceName, Path.Combine(entryName, fileName).Replace(Path.DirectorySeparatorChar, '/'), CompressionLevel.Fastest);
         }
     }
 
@@ -39,7 +39,7 @@ public static class ZipArchiveEx
         string[] directories = Directory.GetFiles(sourceDirName).
             Concat(Directory.GetDirectories(sourceDirName)).ToArray();
 
-        string dirEntryName = Path.Combine(entryName, Path.GetFileName(sourceDirName));
+        string dirEntryName = Path.Combine(entryName, Path.GetFileName(sourceDirName)).Replace(Path.DirectorySeparatorChar, '/');
         _ = archive.CreateEntry(dirEntryName + "/");
         foreach (string source in directories)
         {
