@@ -40,10 +40,9 @@ namespace Utilities.Courses
 
             var sessionCode = configuration.GetSection("Server").GetSection("AcademicSessionCode").Value;
             SessionCode = 0;
-            uint tmp;
-            if (!string.IsNullOrWhiteSpace(sessionCode) && uint.TryParse(sessionCode, out tmp))
+            if (!string.IsNullOrWhiteSpace(sessionCode) && uint.TryParse(sessionCode, out uint code))
             {
-                SessionCode = tmp;
+                SessionCode = code;
             }
         }
 
@@ -332,7 +331,7 @@ namespace Utilities.Courses
             string ip = Request.HttpContext.Connection.RemoteIpAddress.ToString();
             string now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             uint uid = GetUID();
-            string record = $"{now},{prefix},{cid},{uid},{ip}{"\r\n"}";
+            string record = $"{now},{prefix},{cid},{uid},{ip}\r\n";
 
             lock (logLocker)
             {
@@ -345,19 +344,19 @@ namespace Utilities.Courses
     {
         public static void Main(string[] args)
         {
-            WebApplicationBuilder wAB = WebApplication.CreateBuilder(new WebApplicationOptions
+            WebApplicationBuilder builder = WebApplication.CreateBuilder(new WebApplicationOptions
             {
                 Args = args,
                 ContentRootPath = AppDomain.CurrentDomain.BaseDirectory
             });
 
             // Add services to the container.
-            wAB.Services.AddControllers();
+            builder.Services.AddControllers();
             // Learn more about configuring Swagger/OpenAPI at https://aka.ms/aspnetcore/swashbuckle
-            wAB.Services.AddEndpointsApiExplorer();
-            wAB.Services.AddSwaggerGen();
+            builder.Services.AddEndpointsApiExplorer();
+            builder.Services.AddSwaggerGen();
 
-            var app = wAB.Build();
+            var app = builder.Build();
 
             // Configure the HTTP request pipeline.
             app.UseSwagger();
