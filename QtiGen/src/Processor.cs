@@ -19,16 +19,15 @@ namespace Utilities.Courses.Qti12
 
         private static void CreateQtiArchive(string quizId, questestinteropType htmlQit, List<questestinteropType> csQits)
         {
-            string imsManifestFile = ImsManifestFile;
             string assessmentMetaFile;
             string assessmentFile;
             try
             {
-                File.WriteAllText(imsManifestFile, GetImsManifest());
+                File.WriteAllText(ImsManifestFile, GetImsManifest());
                 //===Html Dir Creation===
                 //Create Directory
                 string dirName = quizId + "-html";
-                Directory.CreateDirectory(Path.Combine(new string[] { dirName }));
+                Directory.CreateDirectory(dirName);
                 //Assessment Meta file
                 assessmentMetaFile = Path.Combine(dirName, AssessmentMetaFile);
                 File.WriteAllText(assessmentMetaFile, GetAssessmentMetaInfo(dirName, dirName));
@@ -41,14 +40,14 @@ namespace Utilities.Courses.Qti12
                 }
                 for (int i = 0; i < csQits.Count; i++)
                 {
-                    Directory.CreateDirectory(Path.Combine(new string[] { $"{quizId}-q{i:0000}" }));
-                    string csMetaFile = Path.Combine([$"{quizId}-q{i:0000}", AssessmentMetaFile]);
+                    Directory.CreateDirectory($"{quizId}-q{i:0000}");
+                    string csMetaFile = Path.Combine($"{quizId}-q{i:0000}", AssessmentMetaFile);
                     File.WriteAllText(csMetaFile,
                         GetAssessmentMetaInfo(
                             $"{quizId}-q{i:0000}",
                             $"{quizId}-q{i:0000}"
                         ));
-                    string csAssessmentFile = Path.Combine([$"{quizId}-q{i:0000}", Path.ChangeExtension($"{quizId}-q{i:0000}", ".xml")]);
+                    string csAssessmentFile = Path.Combine($"{quizId}-q{i:0000}", Path.ChangeExtension($"{quizId}-q{i:0000}", ".xml"));
                     XmlSerializer xsCs = new XmlSerializer(typeof(questestinteropType));
                     using (TextWriter writer = new StreamWriter(csAssessmentFile))
                     {
@@ -66,8 +65,8 @@ namespace Utilities.Courses.Qti12
                         archive.CreateEntryFromFile(assessmentFile, assessmentFile, CompressionLevel.Fastest);
                         for (int i = 0; i < csQits.Count; i++)
                         {
-                            var amFile = Path.Combine([$"{quizId}-q{i:0000}", AssessmentMetaFile]);
-                            var acFile = Path.Combine([$"{quizId}-q{i:0000}", Path.ChangeExtension($"{quizId}-q{i:0000}", ".xml")]);
+                            var amFile = Path.Combine($"{quizId}-q{i:0000}", AssessmentMetaFile);
+                            var acFile = Path.Combine($"{quizId}-q{i:0000}", Path.ChangeExtension($"{quizId}-q{i:0000}", ".xml"));
                             archive.CreateEntryFromFile(amFile, amFile, CompressionLevel.Fastest);
                             archive.CreateEntryFromFile(acFile, acFile, CompressionLevel.Fastest);
                         }
@@ -84,12 +83,12 @@ namespace Utilities.Courses.Qti12
                 //Delete Html Data
                 File.Delete(Path.Combine($"{quizId}-html", AssessmentMetaFile));
                 File.Delete(Path.Combine($"{quizId}-html", Path.ChangeExtension($"{quizId}-html", ".xml")));
-                Directory.Delete(Path.Combine([$"{quizId}-html"]));
+                Directory.Delete($"{quizId}-html");
                 for (int i = 0; i < csQits.Count; i++)
                 {
-                    File.Delete(Path.Combine([$"{quizId}-q{i:0000}", AssessmentMetaFile]));
-                    File.Delete(Path.Combine([$"{quizId}-q{i:0000}", Path.ChangeExtension($"{quizId}-q{i:0000}", ".xml")]));
-                    Directory.Delete(Path.Combine([$"{quizId}-q{i:0000}"]));
+                    File.Delete(Path.Combine($"{quizId}-q{i:0000}", AssessmentMetaFile));
+                    File.Delete(Path.Combine($"{quizId}-q{i:0000}", Path.ChangeExtension($"{quizId}-q{i:0000}", ".xml")));
+                    Directory.Delete($"{quizId}-q{i:0000}");
                 }
             }
             catch (Exception ex)
@@ -115,7 +114,7 @@ namespace Utilities.Courses.Qti12
             {
                 assessment = new assessmentType()
             };
-            string filename = Path.GetFileNameWithoutExtension(Path.GetFileName(csfile));
+            string filename = Path.GetFileNameWithoutExtension(csfile);
             try
             {
                 byte[]? asm = CompilerAssistant.AssemblyFromSource(csfile, libs, refs);
@@ -124,17 +123,15 @@ namespace Utilities.Courses.Qti12
                 sectionType root = qit.assessment.section;
                 root.ident = "root_section";
                 root.item = new itemType[qVariants];
-                int success = 0;
-                string qId_str = string.Empty;
+                string questionId = string.Empty;
                 for (int q = 0; q < qVariants; q++)
                 {
                     root.item[q] = new itemType();
-                    qId_str = DoQuestionVariant(asm, qId, root.item[q], q, filename);
-                    success++;
+                    questionId = DoQuestionVariant(asm, qId, root.item[q], q, filename);
                 }
 
-                qit.assessment.ident = qId_str;
-                qit.assessment.title = qId_str;
+                qit.assessment.ident = questionId;
+                qit.assessment.title = questionId;
             }
             catch (Exception ex)
             {
@@ -146,50 +143,49 @@ namespace Utilities.Courses.Qti12
 
         private static string DoQuestionVariant(byte[]? asm, int qId, itemType thisItem, int variantId, string filename)
         {
-            QuestionBase vX = Helpers.QuestionFromAssembly(asm, false, variantId)[0] as QuestionBase;
-            string qIdx = string.Empty;
+            QuestionBase question = Helpers.QuestionFromAssembly(asm, false, variantId)[0] as QuestionBase;
+            string questionId = string.Empty;
 
-            if (vX == null)
+            if (question == null)
             {
                 Console.WriteLine("Could not find a question in " + filename + ".");
-                return qIdx;
+                return questionId;
             }
-            qIdx = vX.Id;
-            if (vX is TrueFalseQuestion)
+            questionId = question.Id;
+            if (question is TrueFalseQuestion)
             {
-                vX.GetQuestion();
+                question.GetQuestion();
             }
-            string stem = vX.Stem;
-            if (vX is XyzQuestion)
+            string stem = question.Stem;
+            if (question is XyzQuestion)
             {
-                stem = (vX as XyzQuestion).GetXyz();
+                stem = (question as XyzQuestion).GetXyz();
             }
 
             thisItem.itemmetadata = new itemmetadataType();
             thisItem.itemmetadata.qtimetadata = new qtimetadatafieldType[2];
-            int i = 0;
-            for (i = 0; i < 2; i++)
+            for (int i = 0; i < 2; i++)
             {
                 thisItem.itemmetadata.qtimetadata[i] = new qtimetadatafieldType();
             }
             thisItem.itemmetadata.qtimetadata[0].fieldlabel = "question_type";
-            if (vX is TrueFalseQuestion)
+            if (question is TrueFalseQuestion)
             {
                 thisItem.itemmetadata.qtimetadata[0].fieldentry = "multiple_choice_question";
             }
-            else if (vX is NumericalQuestion)
+            else if (question is NumericalQuestion)
             {
                 thisItem.itemmetadata.qtimetadata[0].fieldentry = "numerical_question";
             }
-            else if (vX is ShortTextQuestion)
+            else if (question is ShortTextQuestion)
             {
                 thisItem.itemmetadata.qtimetadata[0].fieldentry = "short_answer_question";
             }
 
             thisItem.itemmetadata.qtimetadata[1].fieldlabel = "points_possible";
-            thisItem.itemmetadata.qtimetadata[1].fieldentry = vX.Marks.ToString();
+            thisItem.itemmetadata.qtimetadata[1].fieldentry = question.Marks.ToString();
             thisItem.ident = $"{qId}-{variantId}";
-            thisItem.title = vX.Id;
+            thisItem.title = question.Id;
             thisItem.presentation = new presentationType()
             {
                 material = new materialType()
@@ -200,9 +196,8 @@ namespace Utilities.Courses.Qti12
                 Value = stem
             };
             string corrId;
-            int j;
             string currString;
-            if (vX is TrueFalseQuestion)
+            if (question is TrueFalseQuestion)
             {
                 thisItem.presentation.response_lid = new response_lidType()
                 {
@@ -210,16 +205,16 @@ namespace Utilities.Courses.Qti12
                     rcardinality = "Single",
                     render_choice = new render_choiceType[5]
                 };
-                for (j = 0; j < 5; j++)
+                for (int j = 0; j < 5; j++)
                 {
                     currString = "";
-                    if (vX is TruthQuestion)
+                    if (question is TruthQuestion)
                     {
-                        currString = (vX as TruthQuestion).AnswerOptions[j];
+                        currString = (question as TruthQuestion).AnswerOptions[j];
                     }
-                    else if (vX is XyzQuestion)
+                    else if (question is XyzQuestion)
                     {
-                        currString = (vX as XyzQuestion).XyzAnswerList[j];
+                        currString = (question as XyzQuestion).XyzAnswerList[j];
                     }
                     thisItem.presentation.response_lid.render_choice[j] = new render_choiceType()
                     {
@@ -235,7 +230,7 @@ namespace Utilities.Courses.Qti12
                         Value = currString,
                     };
                 }
-                corrId = (1000 * variantId + (vX as TrueFalseQuestion).ExpectedAnswerCode).ToString();
+                corrId = (1000 * variantId + (question as TrueFalseQuestion).ExpectedAnswerCode).ToString();
                 thisItem.resprocessing = new resprocessingType()
                 {
                     outcomes = new outcomesType()
@@ -270,7 +265,7 @@ namespace Utilities.Courses.Qti12
                     }
                 };
             }
-            else if (vX is NumericalQuestion)
+            else if (question is NumericalQuestion)
             {
                 thisItem.presentation.response_str = new response_strType()
                 {
@@ -305,12 +300,12 @@ namespace Utilities.Courses.Qti12
                             ItemsElementName = [ItemsChoiceType.vargte, ItemsChoiceType.varlte],
                             Items = [new varType() {
                                         respident = "response1",
-                                        Value = (vX as NumericalQuestion).AnsGTE
+                                        Value = (question as NumericalQuestion).AnsGTE
                                     },
                                 new varType()
                                 {
                                     respident = "response1",
-                                    Value = (vX as NumericalQuestion).AnsLTE
+                                    Value = (question as NumericalQuestion).AnsLTE
                                 }
                             ]
                         },
@@ -323,7 +318,7 @@ namespace Utilities.Courses.Qti12
                     }
                 };
             }
-            else if (vX is ShortTextQuestion)
+            else if (question is ShortTextQuestion)
             {
                 thisItem.presentation.response_str = new response_strType()
                 {
@@ -362,7 +357,7 @@ namespace Utilities.Courses.Qti12
                         }
                     }
                 };
-                List<string> answers = (vX as ShortTextQuestion).Answers;
+                List<string> answers = (question as ShortTextQuestion).Answers;
                 thisItem.resprocessing.respcondition.conditionvar.Items = new varType[answers.Count];
                 thisItem.resprocessing.respcondition.conditionvar.ItemsElementName = new ItemsChoiceType[answers.Count];
                 for (int ansIndex = 0; ansIndex < answers.Count; ansIndex++)
@@ -377,18 +372,18 @@ namespace Utilities.Courses.Qti12
                         };
                 }
             }
-            return qIdx;
+            return questionId;
         }
 
-        private static questestinteropType DoHtml(List<string> htmlFiles, string quizId)
+        private static questestinteropType DoHtml(List<string> htmlFiles, string quizName)
         {
             questestinteropType qit = new questestinteropType()
             {
                 assessment = new assessmentType()
             };
             qit.assessment.section = new sectionType();
-            qit.assessment.ident = quizId;
-            qit.assessment.title = quizId;
+            qit.assessment.ident = quizName;
+            qit.assessment.title = quizName;
             qit.assessment.qtimetadata = new qtimetadatafieldType[] { };
             sectionType root = qit.assessment.section;
             root.ident = "root_section";
@@ -405,7 +400,7 @@ namespace Utilities.Courses.Qti12
         private static void DoSingleHtml(string fileName, sectionType rootSection, int itemIndex)
         {
             string content = File.ReadAllText(fileName);
-            string filename = Path.GetFileNameWithoutExtension(Path.GetFileName(fileName));
+            string filename = Path.GetFileNameWithoutExtension(fileName);
             rootSection.item[itemIndex] = new itemType()
             {
                 ident = filename,

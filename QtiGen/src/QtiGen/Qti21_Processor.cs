@@ -14,12 +14,12 @@ namespace Utilities.Courses.Qti21
             string quizName, string quizId)
         {
             List<string> htmlQuestionIds = DoHtml(htmlFiles);
-            List<string> CSharpQuestionIds = DoCSharp(csFiles, libs, refs, qVariants);
+            List<string> csharpQuestionIds = DoCSharp(csFiles, libs, refs, qVariants);
 
-            var metaFile = DoAssessmentMetafile(htmlQuestionIds, CSharpQuestionIds, quizName,
+            var metaFile = DoAssessmentMetafile(htmlQuestionIds, csharpQuestionIds, quizName,
                 quizId);
-            var manifestFile = DoManifestFile(htmlQuestionIds, CSharpQuestionIds, quizName, quizId);
-            CreateQtiArchive(quizId, htmlQuestionIds, CSharpQuestionIds, metaFile, manifestFile);
+            var manifestFile = DoManifestFile(htmlQuestionIds, csharpQuestionIds, quizName, quizId);
+            CreateQtiArchive(quizId, htmlQuestionIds, csharpQuestionIds, metaFile, manifestFile);
         }
         private static string DoManifestFile(List<string> htmlQs, List<string> csharpQs, 
             string quizName, string quizId)
@@ -202,13 +202,12 @@ namespace Utilities.Courses.Qti21
         private static void DoSingleCSharp(string csfile, string[] libs, string[] refs, int qVariants, int qId, 
             List<string> itemIds)
         {
-            var questionFilename = Path.GetFileNameWithoutExtension(Path.GetFileName(csfile));
+            var questionFilename = Path.GetFileNameWithoutExtension(csfile);
 
             try
             {
                 var asm = CompilerAssistant.AssemblyFromSource(csfile, libs, refs);
 
-                var count = 0;
                 for (int i = 0; i < qVariants; i++)
                 {
                     var itemId = DoQuestionVariant(asm, questionFilename, qId, i);
@@ -216,7 +215,6 @@ namespace Utilities.Courses.Qti21
                     {
                         itemIds.Add(itemId);
                     }
-                    count++;
                 }
             }
             catch (Exception e)
@@ -329,7 +327,7 @@ namespace Utilities.Courses.Qti21
 
         private static string DoSingleHtml(string fileName, int itemIndex)
         {
-            var questionFilename = Path.GetFileNameWithoutExtension(Path.GetFileName(fileName));
+            var questionFilename = Path.GetFileNameWithoutExtension(fileName);
             var itemId = $"{questionFilename}-h{itemIndex}";
             var outputFile = Path.ChangeExtension(itemId, ".xml");
 
