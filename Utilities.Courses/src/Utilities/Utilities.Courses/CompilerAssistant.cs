@@ -70,7 +70,7 @@ namespace Utilities.Courses
         /// <returns>String containing compiler erors.</returns>
         public static string CompileSource(string sourceCode, string targetAssembly, string[] libs, string[] refs)
         {
-            CSharpCompilation compilation = Compile2File(sourceCode, Path.GetFileNameWithoutExtension(targetAssembly), libs, refs);
+            CSharpCompilation compilation = CreateCompilation(sourceCode, Path.GetFileNameWithoutExtension(targetAssembly), libs, refs);
             return GetErrors(compilation.Emit(targetAssembly));
         }
 
@@ -84,7 +84,7 @@ namespace Utilities.Courses
         /// <returns>String containing compiler errors.</returns>
         public static string CompileSource(string sourceCode, ref byte[] targetAssembly, string[] libs, string[] refs)
         {
-            CSharpCompilation compilation = Compile2File(sourceCode, "Dummy", libs, refs);
+            CSharpCompilation compilation = CreateCompilation(sourceCode, "Dummy", libs, refs);
             EmitResult result = null;
 
             using (var mem = new MemoryStream())
@@ -95,10 +95,6 @@ namespace Utilities.Courses
                     // Hack needed to ensure assemblies are loaded
                     // See: https://stackoverflow.com/questions/39856479/roslyn-net-security-exception
                     foreach (var dll in libs)
-                    {
-                        var forceLoadInLoadContext = System.Runtime.Loader.AssemblyLoadContext.Default.LoadFromAssemblyPath(dll);
-                    }
-                    foreach (var dll in refs)
                     {
                         var forceLoadInLoadContext = System.Runtime.Loader.AssemblyLoadContext.Default.LoadFromAssemblyPath(dll);
                     }
@@ -137,11 +133,11 @@ namespace Utilities.Courses
         /// Compiles source code.
         /// </summary>
         /// <param name="sourceCode">Source code in .cs.</param>
-        /// <param name="targetAssembly">Path to target assembly output.</param>
+        /// <param name="assemblyName">Name of the target assembly.</param>
         /// <param name="libs">Path to a list of dependent DLLs.</param>
         /// <param name="refs">Path to dependent system DLLs.</param>
         /// <returns>Compilation object ready to be emitted.</returns>
-        private static CSharpCompilation Compile2File(string sourceCode, string targetAssembly, string[] libs, string[] refs)
+        private static CSharpCompilation CreateCompilation(string sourceCode, string assemblyName, string[] libs, string[] refs)
         {
             SourceText sourceText = SourceText.From(sourceCode);
 
@@ -169,15 +165,15 @@ namespace Utilities.Courses
                 references.Add(MetadataReference.CreateFromFile(refs[i]));
             }
 
-            Assembly? ea = Assembly.GetEntryAssembly();
+            Assembly? entryAssembly = Assembly.GetEntryAssembly();
 
-            if (ea != null)
+            if (entryAssembly != null)
             {
-                ea.GetReferencedAssemblies().ToList().ForEach(a => references.Add(MetadataReference.CreateFromFile(Assembly.Load(a).Location)));
+                entryAssembly.GetReferencedAssemblies().ToList().ForEach(a => references.Add(MetadataReference.CreateFromFile(Assembly.Load(a).Location)));
             }
 
             return CSharpCompilation.Create(
-                targetAssembly,
+                assemblyName,
                 new[] { tree },
                 references,
                 new CSharpCompilationOptions(OutputKind.DynamicallyLinkedLibrary, optimizationLevel: OptimizationLevel.Release, assemblyIdentityComparer: DesktopAssemblyIdentityComparer.Default)

@@ -117,9 +117,9 @@ namespace Utilities.Courses
             Assembly assembly = Assembly.Load(targetAssembly);
             foreach (Type type in assembly.GetTypes())
             {
-                if (typeof(Courses.IQHelper).IsAssignableFrom(type))
+                if (typeof(IQHelper).IsAssignableFrom(type))
                 {
-                    var ord = Activator.CreateInstance(type) as IQHelper;
+                    var helper = Activator.CreateInstance(type) as IQHelper;
 
                     foreach (var method in type.GetMethods())
                     {

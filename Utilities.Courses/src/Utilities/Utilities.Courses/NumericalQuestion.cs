@@ -8,7 +8,7 @@ namespace Utilities.Courses
         {
         }
 
-        public override string GetQuestion(Action<string, ushort>? a = null)
+        public override string GetQuestion(Action<string, ushort>? registerAnswer = null)
         {
             var sb = new StringBuilder();
             sb.AppendLine("<div class='qstem'>");

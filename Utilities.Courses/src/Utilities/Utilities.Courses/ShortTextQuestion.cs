@@ -9,7 +9,7 @@ namespace Utilities.Courses
             Answers = new List<string>();
         }
 
-        public override string GetQuestion(Action<string, ushort>? a = null)
+        public override string GetQuestion(Action<string, ushort>? registerAnswer = null)
         {
             var sb = new StringBuilder();
             sb.AppendLine("<div class='qstem'>");

@@ -73,8 +73,8 @@ namespace Utilities.Courses
                 if (!correctsShadow.Contains(x) && !incorrects.Contains(x))
                 {
                     correctsShadow.Add(x);
-                    var xx = isProof ? $"*** {x}" : x;
-                    corrects.Add(xx);
+                    var answer = isProof ? $"*** {x}" : x;
+                    corrects.Add(answer);
                 }
                 else
                 {

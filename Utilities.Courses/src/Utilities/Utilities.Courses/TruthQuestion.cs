@@ -31,8 +31,7 @@ namespace Utilities.Courses
             int[] randomIncorrectIdxArr = new int[INCORRECTS_COUNT];
             randomIncorrectIdxSet.CopyTo(randomIncorrectIdxArr);
 
-            int randomCorrectIdx;
-            randomCorrectIdx = random.Next(0, corrects.Count);
+            int randomCorrectIdx = random.Next(0, corrects.Count);
 
             // Array with all options.
             AnswerOptions = new string[INCORRECTS_COUNT + CORRECTS_COUNT];

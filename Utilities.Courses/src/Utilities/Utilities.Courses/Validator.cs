@@ -114,7 +114,6 @@ namespace Utilities.Courses
             {
                 using (var xmlStream = new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(xml)))
                 {
-                    var app = new ValidateXml();
                     result = Validate(xmlStream, xsdStream);
                 }
             }
