@@ -8,8 +8,8 @@ public static class FrequentWords
 {
     public static string GetWord(Random random)
     {
-        var word = random.Next(0, Words.Length);
-        return Words[word];
+        var index = random.Next(0, Words.Length);
+        return Words[index];
     }
 
     public static List<string> FindValidWords(char[] chars)

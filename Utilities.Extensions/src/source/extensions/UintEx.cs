@@ -42,8 +42,8 @@ public static class UintEx
     public static uint WithChecksum(this uint number)
     {
         uint num = number * 100;
-        uint num2 = 98 - num % 97;
-        num += num2;
+        uint checkDigits = 98 - num % 97;
+        num += checkDigits;
         return num;
     }
 
@@ -96,7 +96,7 @@ public static class UintEx
                 word += units[number];
             else
             {
-                word += tens[(int)(number / 10)];
+                word += tens[number / 10];
                 if ((number % 10) > 0)
                     word += "-" + units[number % 10];
             }

@@ -43,8 +43,8 @@ public static class UlongEx
     public static ulong WithChecksum(this ulong number)
     {
         ulong num = number * 100;
-        ulong num2 = 98 - num % 97;
-        num += num2;
+        ulong checkDigits = 98 - num % 97;
+        num += checkDigits;
         return num;
     }
 
@@ -97,9 +97,9 @@ public static class UlongEx
                 word += units[number];
             else
             {
-                word += tens[(int)(number / 10)];
+                word += tens[number / 10];
                 if ((number % 10) > 0)
-                    word += "-" + units[(int)(number % 10)];
+                    word += "-" + units[number % 10];
             }
         }
         return word;

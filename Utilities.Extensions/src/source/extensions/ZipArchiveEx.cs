@@ -36,12 +36,12 @@ public static class ZipArchiveEx
     /// <param name="entryName"></param>
     public static void CreateEntryFromDirectory(this ZipArchive archive, string sourceDirName, string entryName = "")
     {
-        string[] directories = Directory.GetFiles(sourceDirName).
+        string[] entries = Directory.GetFiles(sourceDirName).
             Concat(Directory.GetDirectories(sourceDirName)).ToArray();
 
         string dirEntryName = Path.Combine(entryName, Path.GetFileName(sourceDirName)).Replace(Path.DirectorySeparatorChar, '/');
         _ = archive.CreateEntry(dirEntryName + "/");
-        foreach (string source in directories)
+        foreach (string source in entries)
         {
             CreateEntryFromAny(archive, source, dirEntryName);
         }
