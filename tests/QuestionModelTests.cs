@@ -116,6 +116,9 @@ public class QuestionModelTests
     public void NumericalQuestionAcceptsValuesWithinItsBounds()
     {
         var q = new NumericalQuestion(new Random(1), false) { AnsGTE = "1.9", AnsLTE = "2.1" };
+        var aroundZero = new NumericalQuestion(new Random(1), false) { AnsGTE = "-1", AnsLTE = "1" };
+        Assert.False(aroundZero.IsCorrectAnswer("two"));
+        Assert.False(aroundZero.IsCorrectAnswer(""));
 
         Assert.True(q.IsCorrectAnswer("2.0"));
         Assert.True(q.IsCorrectAnswer("1.9"));

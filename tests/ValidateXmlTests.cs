@@ -34,7 +34,8 @@ public class ValidateXmlTests
         Assert.True(new ValidateXml().Validate(xml, xsd));
 
         var v = new ValidateXml();
+        Assert.False(v.ValidateAsStrings("<marks>three</marks>", Xsd));
         Assert.False(v.Validate(Path.Combine(dir, "none.xml"), xsd));
-        Assert.Contains("does not exist", v.ValidationErrors());
+        Assert.Equal($"File {Path.Combine(dir, "none.xml")} does not exist{Environment.NewLine}", v.ValidationErrors());
     }
 }

@@ -38,7 +38,8 @@ namespace Utilities.Courses
 
         public override bool IsCorrectAnswer(string submittedAns)
         {
-            double.TryParse(submittedAns, out double y);
+            if (!double.TryParse(submittedAns, out double y))
+                return false;
             double.TryParse(AnsGTE, out double x1);
             double.TryParse(AnsLTE, out double x2);
             return y >= x1 && y <= x2;

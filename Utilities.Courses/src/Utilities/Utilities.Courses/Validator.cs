@@ -20,6 +20,7 @@ namespace Utilities.Courses
         /// <returns></returns>
         public bool Validate(string xmlfile, string xsdfile)
         {
+            sb.Clear();
             bool returnVal = false;
             if (File.Exists(xsdfile))
             {
