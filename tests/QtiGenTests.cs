@@ -28,7 +28,7 @@ public class QtiGenTests
             public static QuestionBase Make(Random random, bool isProof)
             {
                 var q = new ShortTextQuestion(random, isProof) { Id = "S", Stem = "Which sort uses a pivot?" };
-                q.Answers.AddRange(new[] { "quicksort", "quick sort" });
+                q.Answers.AddRange(new[] { "quicksort", "quick sort", "quick & sort" });
                 return q;
             }
         }
@@ -60,6 +60,23 @@ public class QtiGenTests
             {
                 return new InstructionalItem(random, isProof) { Instruction = "Read each question with care." };
             }
+        }
+        """;
+
+    private const string EssaySource = """
+        using System;
+        using Utilities.Courses;
+
+        public class Essay : QuestionBase
+        {
+            public Essay(Random random, bool isProof) : base(random, isProof) { }
+            public override string GetQuestion(Action<string, ushort>? registerAnswer = null) => Stem;
+            public override bool IsCorrectAnswer(string submittedAns) => false;
+        }
+
+        public class EssayMaker : IQHelper
+        {
+            public static QuestionBase Make(Random random, bool isProof) => new Essay(random, isProof) { Id = "E", Stem = "Write." };
         }
         """;
 
@@ -115,6 +132,9 @@ public class QtiGenTests
     public void Qti21ZipHoldsTheItemsAndTheirAnswers()
     {
         Assert.Equal(1, Run(Path.GetTempPath(), ["quiz", "Quiz", "2"]));
+        string essayDir = Directory.CreateTempSubdirectory().FullName;
+        File.WriteAllText(Path.Combine(essayDir, "essay.cs"), EssaySource);
+        Assert.NotEqual(0, Run(essayDir, ["quiz", "Quiz", "1", "essay.cs"]));
 
         using var zip = RunQtiGen();
 
@@ -141,7 +161,7 @@ public class QtiGenTests
         Assert.Equal("2.1", num.Descendants(qti + "lte").First().Element(qti + "baseValue")!.Value);
         var text = Entry(zip, "text-2-c0.xml");
         Assert.Equal("quicksort", text.Descendants(qti + "correctResponse").Single().Value.Trim());
-        Assert.Contains("quick sort", text.Descendants(qti + "stringMatch").Select(m => m.Value.Trim()));
+        Assert.Equal(["quicksort", "quick sort", "quick & sort"], text.Descendants(qti + "stringMatch").Take(3).Select(m => m.Value.Trim()));
     }
 
     [Fact]
@@ -178,7 +198,7 @@ public class QtiGenTests
         Assert.Equal(["1.9", "1.9"], num.Descendants("vargte").Select(v => v.Value));
         Assert.Equal(["2.1", "2.1"], num.Descendants("varlte").Select(v => v.Value));
         var text = Entry(zip, "quiz-q0002/quiz-q0002.xml");
-        Assert.Equal(["quicksort", "quick sort"], text.Descendants("item").First().Descendants("varequal").Select(v => v.Value));
+        Assert.Equal(["quicksort", "quick sort", "quick & sort"], text.Descendants("item").First().Descendants("varequal").Select(v => v.Value));
         Assert.Empty(Entry(zip, "quiz-q0004/quiz-q0004.xml").Descendants("presentation"));
     }
 }

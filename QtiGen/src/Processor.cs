@@ -76,6 +76,7 @@ namespace Utilities.Courses.Qti12
             catch (Exception ex)
             {
                 Console.WriteLine("Exception seen: " + ex.Message);
+                throw;
             }
             try
             {

@@ -162,6 +162,7 @@ namespace Utilities.Courses.Qti21
             catch (Exception e)
             {
                 Console.WriteLine("Exception seen: " + e.Message);
+                throw;
             }
 
             try
@@ -292,13 +293,13 @@ namespace Utilities.Courses.Qti21
             {
                 var template = GetShortTextAssessmentItemTemplate();
                 var q = quest as ShortTextQuestion;
-                string mainAns = q.Answers.Count > 0 ? q.Answers[0] : "";
+                string mainAns = q.Answers.Count > 0 ? System.Security.SecurityElement.Escape(q.Answers[0]) : "";
 
                 StringBuilder altAnsSB = new StringBuilder();
                 for (int i = 1; i < q.Answers.Count; i++)
                 {
                     var v = q.Answers[i];
-                    var ansContent = string.Format(GetAlternativeTextAnsTemplate(), v);
+                    var ansContent = string.Format(GetAlternativeTextAnsTemplate(), System.Security.SecurityElement.Escape(v));
                     altAnsSB.AppendLine(ansContent);
                 }
                 var content = string.Format(template,
