@@ -97,6 +97,7 @@ public class ExtensionsTests
         Assert.Equal(195u, 1u.WithChecksum());
         Assert.False(195u.ChecksumFails());
         Assert.True(196u.ChecksumFails());
+        Assert.Throws<OverflowException>(() => 42949673u.WithChecksum());
         Assert.Equal(12345678978ul, 123456789ul.WithChecksum());
         Assert.False(12345678978ul.ChecksumFails());
 

@@ -41,7 +41,7 @@ public static class UintEx
     /// <returns></returns>
     public static uint WithChecksum(this uint number)
     {
-        uint num = number * 100;
+        uint num = checked(number * 100);
         uint checkDigits = 98 - num % 97;
         num += checkDigits;
         return num;
