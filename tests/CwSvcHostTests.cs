@@ -144,6 +144,10 @@ public class CwSvcHostTests : IClassFixture<ServiceFixture>
         Assert.Equal("answers of 42", Body(response));
         Assert.Equal("text/plain", response.Content.Headers.ContentType!.MediaType);
         Assert.Equal("cw-42.txt", response.Content.Headers.ContentDisposition!.FileName);
+
+        response = Get("AnswerSheetAA?cid=cw&id=42", 1);
+        Assert.Equal("answers of 42", Body(response));
+        Assert.Equal("cw-42.txt", response.Content.Headers.ContentDisposition!.FileName);
     }
 
     [Fact]

@@ -136,11 +136,11 @@ namespace Utilities.Courses
             const String contType = "text/plain";
             String answers = "";
             uint uid = GetUID();
+            uint caid = uid;
             Coursework? cw = CreateCourseworkInstance(cid);
             if (cw is not null)
             {
                 bool admin = false;
-                uint caid = uid;
                 if (cw.IsAdmin(uid))
                 {
                     admin = true;
@@ -149,7 +149,7 @@ namespace Utilities.Courses
                 answers = cw.Answers(admin, caid);
             }
 
-            string headerInfo = $"attachment; filename={cid}-{uid}.txt";
+            string headerInfo = $"attachment; filename={cid}-{caid}.txt";
             Response.Headers.Append("Content-Disposition", headerInfo);
 
             return Content(answers, contType);
